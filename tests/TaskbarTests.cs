@@ -22,16 +22,11 @@ namespace ViewSettings.Tests
         [DllImport("coredll.dll")]
         static extern int GetWindowRect(IntPtr hwnd, out Rect rect);
 
-        static Rect TaskbarRect()
+        static void AssertTaskbarAt(int left, int top, int right, int bottom)
         {
             Rect rect;
             Assert.NotEqual(0, GetWindowRect(FindWindowW("HHTaskBar", null), out rect));
-            return rect;
-        }
-
-        static void AssertTaskbarAt(int left, int top, int right, int bottom)
-        {
-            Assert.Equal(new Rect { Left = left, Top = top, Right = right, Bottom = bottom }, TaskbarRect());
+            Assert.Equal(new Rect { Left = left, Top = top, Right = right, Bottom = bottom }, rect);
         }
 
         [Fact]
