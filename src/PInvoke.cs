@@ -27,7 +27,7 @@ namespace ViewSettings
         /// <summary>
         /// The wide-character entry point is bound explicitly so strings marshal as Unicode.
         /// </summary>
-        [DllImport("Coredll.dll", EntryPoint = "SystemParametersInfoW", CharSet = CharSet.Unicode)]
+        [DllImport("coredll.dll", EntryPoint = "SystemParametersInfoW", CharSet = CharSet.Unicode)]
         static extern int SystemParametersInfo4Strings(uint uiAction, uint uiParam, StringBuilder pvParam, uint fWinIni);
 
         /// <summary>

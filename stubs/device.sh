@@ -7,8 +7,6 @@ here=$(cd "$(dirname "$0")" && pwd)
 lib=$(mktemp -d)
 trap 'rm -rf "$lib"' EXIT
 gcc -shared -fPIC -o "$lib/libcoredll.so" "$here/coredll.c"
-# PInvoke.cs imports Coredll.dll and WinApiFunctions.cs coredll.dll; Linux file names keep case.
-ln -s libcoredll.so "$lib/libCoredll.so"
 export LD_LIBRARY_PATH="$lib${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
 # -noreset keeps the root properties once xprop disconnects; without RANDR, Mono reads the work area.
 xvfb-run -a -s "-screen 0 240x320x24 -noreset -extension RANDR" bash -c '
