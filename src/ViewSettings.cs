@@ -68,7 +68,7 @@ namespace ViewSettings
     /// </summary>
     public class Taskbar
     {
-        private readonly string _taskbarWindowName = "HHTaskBar";
+        private readonly string _taskbarWindowClass = "HHTaskBar";
 
         /// <summary>
         /// Displays the taskbar by moving it on screen.
@@ -116,7 +116,7 @@ namespace ViewSettings
             }
             // Found by window class name only; if no window matches, the handle is zero and the
             // move has no target.
-            IntPtr hWnd = WinApiFunctions.FindWindowW(_taskbarWindowName, null);
+            IntPtr hWnd = WinApiFunctions.FindWindowW(_taskbarWindowClass, null);
             WinApiFunctions.MoveWindow(hWnd, x, y, width, height, redrawOption);
         }
     }
